@@ -13,12 +13,11 @@ public interface IFlyMobInterstitialListener
 
 public class FlyMobInterstitial
 {
-    public int zoneId;
     public List<IFlyMobInterstitialListener> listeners = new List<IFlyMobInterstitialListener>();
 
+    // The zone only names the advert to fetch; with no network it is not kept.
     public FlyMobInterstitial(int zoneId)
     {
-        this.zoneId = zoneId;
     }
 
     public void AddListener(IFlyMobInterstitialListener listener)
