@@ -20,8 +20,11 @@ public static class Host
         // The car carries both scripts, which share Kapa and Kapa2, laid inactive.
         GameObject kapa = new GameObject("Kapa");
         GameObject kapa2 = new GameObject("Kapa2");
-        finish finish = new finish { Kapa = kapa, Kapa2 = kapa2 };
-        gameover gameover = new gameover { Kapa = kapa, Kapa2 = kapa2 };
+        GameObject car = new GameObject("car");
+        finish finish = car.AddComponent<finish>();
+        gameover gameover = car.AddComponent<gameover>();
+        finish.Kapa = gameover.Kapa = kapa;
+        finish.Kapa2 = gameover.Kapa2 = kapa2;
         finish.Start();
         gameover.Start();
         Console.WriteLine("Kapa " + kapa.activeSelf + ", Kapa2 " + kapa2.activeSelf);

@@ -4,7 +4,7 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class finish : ScriptableObject, IFlyMobInterstitialListener
+public class finish : MonoBehaviour, IFlyMobInterstitialListener
 {
     public int zoneId = 854554;
     public FlyMobInterstitial flyMobInterstitial;

@@ -3,7 +3,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class gameover : ScriptableObject, IFlyMobInterstitialListener
+public class gameover : MonoBehaviour, IFlyMobInterstitialListener
 {
     public int zoneId = 854554;
     public FlyMobInterstitial flyMobInterstitial;

@@ -4,7 +4,8 @@ using System;
 
 namespace UnityEngine
 {
-    public class ScriptableObject
+    // The engine calls Start, OnTriggerEnter and OnGUI only on scripts of this kind on a GameObject.
+    public class MonoBehaviour
     {
     }
 
@@ -33,6 +34,11 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             activeSelf = value;
+        }
+
+        public T AddComponent<T>() where T : MonoBehaviour, new()
+        {
+            return new T();
         }
     }
 
