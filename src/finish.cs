@@ -57,16 +57,16 @@ public class finish : MonoBehaviour, IFlyMobInterstitialListener
         {
             // Integer pixel maths: on a 1280x720 screen the group starts at (490, 310). The rects
             // inside are relative to that corner.
-            GUI.BeginGroup(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, Screen.width / 1 / 1, Screen.height / 1 / 1));
-            GUI.Box(new Rect(Screen.width / 15, Screen.height / 600, Screen.width / 5 / 1, Screen.width / 8 / 1), "Finish", s1);
-            if (GUI.Button(new Rect(Screen.width / 11, 30, Screen.width / 16 / 1, Screen.width / 16 / 1), ExitTexture, s2))
+            GUI.BeginGroup(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, Screen.width, Screen.height));
+            GUI.Box(new Rect(Screen.width / 15, Screen.height / 600, Screen.width / 5, Screen.width / 8), "Finish", s1);
+            if (GUI.Button(new Rect(Screen.width / 11, 30, Screen.width / 16, Screen.width / 16), ExitTexture, s2))
             {
                 Application.LoadLevel("menus");
                 // timeScale is global and survives scene loads, so it is reset here or the next
                 // scene would start paused.
                 Time.timeScale = 1;
             }
-            if (GUI.Button(new Rect(Screen.width / 6, 30, Screen.width / 16 / 1, Screen.width / 16 / 1), NextTexture, s2))
+            if (GUI.Button(new Rect(Screen.width / 6, 30, Screen.width / 16, Screen.width / 16), NextTexture, s2))
             {
                 // The next level is the following build index.
                 Application.LoadLevel(Application.loadedLevel + 1);

@@ -47,17 +47,17 @@ public class gameover : MonoBehaviour, IFlyMobInterstitialListener
     {
         if (GaMeover)
         {
-            GUI.BeginGroup(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, Screen.width / 1 / 1, Screen.height / 1 / 1));
-            GUI.Box(new Rect(Screen.width / 15, Screen.height / 600, Screen.width / 5 / 1, Screen.width / 8 / 1), "Game Over", s1);
+            GUI.BeginGroup(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, Screen.width, Screen.height));
+            GUI.Box(new Rect(Screen.width / 15, Screen.height / 600, Screen.width / 5, Screen.width / 8), "Game Over", s1);
             // On a 1280-wide screen, restart sits at x 213 and exit at x 116 inside the group,
             // each 80 pixels square. These are the same places as in finish.
-            if (GUI.Button(new Rect(Screen.width / 6, 30, Screen.width / 16 / 1, Screen.width / 16 / 1), RestartTexture, s2))
+            if (GUI.Button(new Rect(Screen.width / 6, 30, Screen.width / 16, Screen.width / 16), RestartTexture, s2))
             {
                 // Reloading the current build index restarts the level.
                 Application.LoadLevel(Application.loadedLevel);
                 Time.timeScale = 1;
             }
-            if (GUI.Button(new Rect(Screen.width / 11, 30, Screen.width / 16 / 1, Screen.width / 16 / 1), ExitTexture, s2))
+            if (GUI.Button(new Rect(Screen.width / 11, 30, Screen.width / 16, Screen.width / 16), ExitTexture, s2))
             {
                 Application.LoadLevel("menus");
                 // timeScale survives the scene load; without this reset the menu would open
